@@ -1,0 +1,117 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// A draggable note whose value is added to Calculator.Bal_check and taken off again when it lands
+/// in its matching container.
+/// </summary>
+public class curencyDrag : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler
+{
+
+    public float myValue;
+
+    public float bal;
+
+    public int b;
+
+    public float checking;
+
+    private bool p=true;
+
+    // Use this for initialization
+    void Start()
+    {
+        bal = GameObject.Find("GameManager").GetComponent<Calculator>().chng;
+
+        // Every note adds its value at spawn, so Bal_check holds the sum of all notes on screen.
+        GameObject.Find("GameManager").GetComponent<Calculator>().Bal_check += myValue;
+    }
+
+
+    // when you first grab a curren.cy bundle
+    public void OnBeginDrag(PointerEventData eventData)
+    {
+    }
+
+    public void OnDrag(PointerEventData eventData)
+    {
+        transform.position = eventData.position;
+
+        // currency start dragging
+
+        if (p)
+        {
+
+                checking = GameObject.Find("GameManager").GetComponent<Calculator>().Bal_check;
+            
+            p = false;
+        }
+
+    }
+
+    // called when you release the held object
+    public void OnEndDrag(PointerEventData eventData)
+    {
+
+    }
+
+    public void OnTriggerEnter2D(Collider2D col)
+    {
+        // A container matches when its tag is this note's tag plus "container", e.g. "Note10" goes
+        // to "Note10container".
+        if (col.gameObject.tag == gameObject.tag + "container")
+        {
+
+            GameObject.Find("SoundManager").GetComponent<SoundManager>().CurencyClip();
+
+            //if total balance is not provided
+
+            if (GameObject.Find("GameManager").GetComponent<Calculator>().chng == 0)
+            {
+
+                        
+
+                float temp = checking;
+
+                float temp2 = temp - myValue;
+
+        checking = temp2;
+
+        GameObject.Find("GameManager").GetComponent<Calculator>().Bal_check = temp2;
+
+
+                Debug.Log("vaaaa" + temp2);
+
+
+                // Exact float equality; the payment ends only when the subtracted values land
+                // exactly on 0.
+                if (temp2 == 0)
+                {
+                        GameObject.Find("GameManager").GetComponent<Calculator>().sip.GetComponent<Animation>().Play();
+
+                GameObject.Find("GameManager").GetComponent<Calculator>().slip();
+
+                Debug.Log("nw bal");
+
+                    GameObject.Find("GameManager").GetComponent<Calculator>().TimerBar2.gameObject.SetActive(false);
+
+                    // One bag is taken off the stored count for each paid customer, with no lower
+                    // bound.
+                    int a=PlayerPrefs.GetInt("Bags")-1;
+
+                    PlayerPrefs.SetInt("Bags",a);
+
+                    PlayerPrefs.Save();
+
+
+                }
+
+            }
+
+
+            // The note is removed on any matching container, whether or not the balance changed.
+            Destroy(gameObject);
+        }
+    }
+}

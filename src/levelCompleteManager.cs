@@ -1,0 +1,169 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Shows the result of a finished level, awards coins and unlocks the next level in market 1.
+/// </summary>
+public class levelCompleteManager : MonoBehaviour
+{
+    public int chngelevel;
+    int a;
+    public Text earnCoin;
+    public Text totalCoin;
+    public float playerTime;
+    public Text PlayerTimeText;
+    public int CustomerNo;
+    public Text ctext;
+    public int ab;
+    public Image star1, star2, star3;
+
+
+
+    // Use this for initialization
+    void Start()
+    {
+
+        GameObject.Find("SoundManager").GetComponent<SoundManager>().LevelCompleteClip();
+
+        // The music is turned down for the jingle; this screen does not restore the volume.
+        GameObject.Find("MusicManager").GetComponent<AudioSource>().volume=0.1f;
+
+
+
+        // Stars are read only from market 1, whichever market was played.
+        ab = PlayerPrefs.GetInt("Market1Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star");
+
+
+        Debug.Log(ab);
+
+
+
+        // Stars are shown cumulatively; values outside 1 to 3 show none.
+        if (ab == 3)
+        {
+
+            star1.gameObject.SetActive(true);
+            star2.gameObject.SetActive(true);
+            star3.gameObject.SetActive(true);
+
+
+
+        }
+
+        else if (ab == 2)
+
+
+        {
+
+            star1.gameObject.SetActive(true);
+            star2.gameObject.SetActive(true);
+
+
+
+        }
+
+        else if (ab == 1)
+
+        {
+            star1.gameObject.SetActive(true);
+
+        }
+
+
+
+
+
+
+        playerTime = PlayerPrefs.GetFloat("PlayerTime");
+
+        PlayerTimeText.text = playerTime.ToString("F0") + " " + "Sec.";
+
+        Debug.Log(playerTime);
+
+        CustomerNo = PlayerPrefs.GetInt("Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Customer");
+        ctext.text = CustomerNo.ToString();
+
+        Debug.Log("c" + CustomerNo);
+
+
+
+        // The reward is a fixed 35 coins, also shown as text, and is added again on every visit to
+        // this screen.
+        earnCoin.text = "35";
+
+
+        int currentCoin = PlayerPrefs.GetInt("Coins");
+        PlayerPrefs.SetInt("Coins", (currentCoin + 35));
+        PlayerPrefs.Save();
+
+
+        int coin = PlayerPrefs.GetInt("Coins");
+        totalCoin.text = (coin).ToString();
+
+
+        GameObject.Find("FadeManager").GetComponent<FadeManager>().FadeTransition(GameObject.Find("Canvas").gameObject);
+
+        int a = PlayerPrefs.GetInt("Market1SelectedLevel" + 1 + "Star");
+        Debug.Log(a);
+        // Unlocks the next level by writing 0; SelectedLevel 2 (level 3) unlocks "Market1Level4".
+        // After level 10 this writes a Level11 key.
+        PlayerPrefs.SetInt("Market1Level" + (PlayerPrefs.GetInt("SelectedLevel") + 2), 0);
+        PlayerPrefs.Save();
+        GameObject.Find("AdsInAppManager").GetComponent<AdsInappManager>().showInterstitialAd();
+
+        GameObject.Find("AdsInAppManager").GetComponent<AdsInappManager>().showBannerAd();
+
+    }
+
+
+
+
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+
+    public void replay()
+    {
+        GameObject.Find("SoundManager").GetComponent<SoundManager>().ButtonSoundClip();
+
+        GameObject.Find("SoundManager").GetComponent<SoundManager>().ButtonSoundClip();
+
+
+        GameObject.Find("FadeManager").GetComponent<FadeManager>().FadeTransition(GameObject.Find("Canvas").gameObject, 2);
+    }
+
+    public void mainmenu()
+    {
+        GameObject.Find("SoundManager").GetComponent<SoundManager>().ButtonSoundClip();
+
+        GameObject.Find("SoundManager").GetComponent<SoundManager>().ButtonSoundClip();
+
+        GameObject.Find("FadeManager").GetComponent<FadeManager>().FadeTransition(GameObject.Find("Canvas").gameObject, 0);
+    }
+
+    public void nextLevel()
+    {
+        GameObject.Find("SoundManager").GetComponent<SoundManager>().ButtonSoundClip();
+
+        GameObject.Find("SoundManager").GetComponent<SoundManager>().ButtonSoundClip();
+        // At the last level the next button goes to scene 1 instead of moving SelectedLevel past
+        // 9.
+        if (PlayerPrefs.GetInt("SelectedLevel") + 1 == 10)
+        {
+            GameObject.Find("FadeManager").GetComponent<FadeManager>().FadeTransition(GameObject.Find("Canvas").gameObject, 1);
+
+        }
+        else
+        {
+            PlayerPrefs.SetInt("SelectedLevel", PlayerPrefs.GetInt("SelectedLevel") + 1);
+            PlayerPrefs.Save();
+
+
+            GameObject.Find("FadeManager").GetComponent<FadeManager>().FadeTransition(GameObject.Find("Canvas").gameObject, 2);
+        }
+    }
+}
