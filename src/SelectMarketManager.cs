@@ -157,9 +157,6 @@ public class SelectMarketManager : MonoBehaviour {
 
 	void escapeBtn(){
 
-        // Runs every frame from Update, before the Escape check.
-        GameObject.Find("SoundManager").GetComponent<SoundManager>().ButtonSoundClip();
-
         if (Input.GetKeyDown(KeyCode.Escape)){
 
 		

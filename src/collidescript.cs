@@ -36,6 +36,7 @@ public class collidescript : MonoBehaviour {
             GameObject.Find("GameManager").GetComponent<Calculator>().num2.text = string.Empty;
 
             Destroy(col.gameObject);
+            StartCoroutine(BagCollision());
 
             GameObject.Find("SoundManager").GetComponent<SoundManager>().DragItemClip();
 

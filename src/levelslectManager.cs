@@ -20,6 +20,7 @@ public class levelslectManager : MonoBehaviour
         // Lock state is re-read from PlayerPrefs every frame, so a change to the saved flags shows
         // without reloading this screen.
         Lockiconcheck();
+        starcheck();
     }
 
     /// <summary>
