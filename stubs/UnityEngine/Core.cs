@@ -76,6 +76,11 @@ namespace UnityEngine
 	{
 		static System.Random random = new System.Random();
 
+		public static void InitState(int seed)
+		{
+			random = new System.Random(seed);
+		}
+
 		// The upper bound is excluded.
 		public static int Range(int min, int max)
 		{
