@@ -84,7 +84,6 @@ public class LevelTests : Play
 		ToLevel();
 		Do("tap GameManager Play");
 		SellAll();
-		float cash = Game.Bal_check;
 		TypeTotalAndSub();
 		Assert.Equal("Bal:0", TextOf("Display"));
 		Assert.True(Shown("CashContainer"));

@@ -8,7 +8,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Each test plays the example from a fresh world and an empty prefs file, and reads what it printed.
-public abstract class Play
+public abstract class Play : IDisposable
 {
 	protected readonly StringWriter output = new StringWriter();
 	protected readonly string prefsFile = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
@@ -21,6 +21,11 @@ public abstract class Play
 		UnityEngine.Random.InitState(1);
 		Program.Start();
 		Engine.OnQuit = () => quit = true;
+	}
+
+	public void Dispose()
+	{
+		File.Delete(prefsFile);
 	}
 
 	// Plays the lines and returns what they printed.
@@ -51,11 +56,6 @@ public abstract class Play
 	protected static Calculator Game
 	{
 		get { return Get<Calculator>("GameManager"); }
-	}
-
-	protected static string Clone(string tag)
-	{
-		return Engine.Objects.Last(o => o.name.EndsWith("(Clone)") && o.tag.StartsWith(tag)).name;
 	}
 
 	// From the main menu to level (index) of market 1, with bags for its customers.
