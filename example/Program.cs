@@ -82,7 +82,7 @@ public static class Program
 		}
 	}
 
-	public static void Wait(float seconds)
+	static void Wait(float seconds)
 	{
 		for (int frame = 0; frame < Math.Round(seconds * 60f); frame++)
 			Engine.Frame();

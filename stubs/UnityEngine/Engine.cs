@@ -92,8 +92,8 @@ namespace UnityEngine
 			loading = true;
 			SceneBuilder(scene);
 			loading = false;
-			foreach (GameObject go in objects.ToArray())
-				AwakeTree(go);
+			foreach (MonoBehaviour behaviour in Behaviours())
+				Awake(behaviour);
 		}
 
 		static MonoBehaviour[] Behaviours()

@@ -77,11 +77,6 @@ namespace UnityEngine
 			get { return this; }
 		}
 
-		public bool activeSelf
-		{
-			get { return self; }
-		}
-
 		public bool active
 		{
 			get { return self; }
@@ -198,11 +193,6 @@ namespace UnityEngine
 		public Transform root
 		{
 			get { return parentTransform == null ? this : parentTransform.root; }
-		}
-
-		public int childCount
-		{
-			get { return children.Count; }
 		}
 
 		public Transform GetChild(int index)
