@@ -22,7 +22,7 @@ public static class Scenes
 			Make<levelfailedManager>("LevelFailed", canvas).cointext = Make<Text>("Coins", canvas);
 	}
 
-	// What every scene holds: the canvas and the five managers, made first so that they start first.
+	// What every scene holds: the canvas and four managers, made first so that they start first.
 	static GameObject Managers()
 	{
 		GameObject canvas = Make("Canvas", null);
@@ -39,13 +39,6 @@ public static class Scenes
 		sound.levelCompleteClip = Named<AudioClip>("LevelComplete");
 		sound.levelFailedClip = Named<AudioClip>("LevelFailed");
 		Make<FadeManager>("FadeManager", null);
-		AdsInappManager ads = Make<AdsInappManager>("AdsInAppManager", null);
-		ads.interstitialAdUnitId = "interstitial";
-		ads.bannerAdUnitId = "banner";
-		ads.rewardedVideoAdUnitId = "rewarded-video";
-		ads.rateUsUrl = "https://example.com/rate-us";
-		ads.moreAppsUrl = "https://example.com/more-games";
-		ads.privacyPolicyUrl = "https://example.com/privacy-policy";
 		PopUpManager popUp = Make<PopUpManager>("PopupCanvas", null);
 		popUp.popUpPanel = Make("PopUp", popUp.gameObject, false);
 		popUp.popUpHeadingText = Make<Text>("PopUpHeading", popUp.popUpPanel);
@@ -60,6 +53,13 @@ public static class Scenes
 	{
 		Make<GlobalGameObject>("GlobalGameObject", null);
 		Make<AudioSource>("MusicManager", null).gameObject.AddComponent<MusicManager>().songs = new[] { Named<AudioClip>("BackgroundMusic"), Named<AudioClip>("StopWatch") };
+		AdsInappManager ads = Make<AdsInappManager>("AdsInAppManager", null);
+		ads.interstitialAdUnitId = "interstitial";
+		ads.bannerAdUnitId = "banner";
+		ads.rewardedVideoAdUnitId = "rewarded-video";
+		ads.rateUsUrl = "https://example.com/rate-us";
+		ads.moreAppsUrl = "https://example.com/more-games";
+		ads.privacyPolicyUrl = "https://example.com/privacy-policy";
 		mainmenuManager menu = Make<mainmenuManager>("MainMenu", canvas);
 		menu.Logo = Make<Animation>("Logo", canvas).gameObject;
 		menu.StorePanel = Make("StorePanel", canvas, false);
@@ -131,7 +131,7 @@ public static class Scenes
 		game.tutorailPanel = Make("TutorialPanel", canvas, false);
 		game.tutorailimage = Make<Animation>("TutorialImage", game.tutorailPanel).gameObject;
 		string[] hints = { "Type the item's price and press check", "Drag the item into the bag", "The customer pays with these notes",
-			"Type what the customer gave and press total", "Drag the notes onto their places", "The robot serves a customer for you" };
+			"Type the total and press sub", "Drag the notes onto their places", "The robot serves a customer for you" };
 		Text[] hint = Enumerable.Range(1, 6).Select(i => Make<Text>("TutorialHint" + i, game.tutorailPanel, false)).ToArray();
 		for (int i = 0; i < 6; i++)
 			hint[i].text = hints[i];

@@ -15,6 +15,20 @@ public class AdsInappManager : MonoBehaviour
 	INativeExpressAdClient banner;
 	RewardedVideoClient rewardedVideo;
 	string rewardedObjectName;
+	static AdsInappManager instance = null;
+
+	// A single copy lives from the main menu on, so a scene hides the banner that the screens before it showed.
+	void Awake()
+	{
+		if (instance)
+		{
+			DestroyImmediate(gameObject);
+		} else
+		{
+			DontDestroyOnLoad(gameObject);
+			instance = this;
+		}
+	}
 
 	void Start()
 	{
@@ -28,9 +42,10 @@ public class AdsInappManager : MonoBehaviour
 		banner.CreateNativeExpressAdView(bannerAdUnitId, new AdSize(320, 50), AdPosition.Bottom);
 		banner.LoadAd(new AdRequest());
 
-		// One video is asked for per screen.
+		// Like the interstitial, a watched video is used up and the next one is asked for when it closes.
 		rewardedVideo = new RewardedVideoClient();
 		rewardedVideo.OnAdRewarded += (sender, args) => GameObject.Find(rewardedObjectName).SendMessage("userCompletedChartboostVideo");
+		rewardedVideo.OnAdClosed += (sender, args) => rewardedVideo.LoadAd(new AdRequest(), rewardedVideoAdUnitId);
 		rewardedVideo.LoadAd(new AdRequest(), rewardedVideoAdUnitId);
 	}
 

@@ -87,15 +87,17 @@ public class MenuTests : Play
 		Assert.Equal("Success", TextOf("PopUpHeading"));
 		Do("tap PopupCanvas closePopUp");
 		Assert.False(Shown("PopUp"));
+		Do("tap MainMenu ShowVideoAdd", "tap PopupCanvas closePopUp");
+		Assert.Equal(260, PlayerPrefs.GetInt("Coins"));
 
-		Do("tap MainMenu ShowVideoAdd");
-		Assert.Equal("Sorry", TextOf("PopUpHeading"));
-		Assert.Equal(230, PlayerPrefs.GetInt("Coins"));
-
+		Get<AdsInappManager>("AdsInAppManager").rewardedVideoAdUnitId = null;
 		ToLevel();
 		Do("tap GameManager ShowVideoAdd");
-		Assert.Equal(260, PlayerPrefs.GetInt("Coins"));
-		Assert.Equal("260", TextOf("Coins"));
+		Assert.Equal(290, PlayerPrefs.GetInt("Coins"));
+		Assert.Equal("290", TextOf("Coins"));
+		Do("tap PopupCanvas closePopUp", "tap GameManager ShowVideoAdd");
+		Assert.Equal("Sorry", TextOf("PopUpHeading"));
+		Assert.Equal(290, PlayerPrefs.GetInt("Coins"));
 	}
 
 	[Fact]

@@ -52,7 +52,7 @@ public class ResultTests : Play
 		Assert.Contains("Interstitial ad shown", failed);
 		Assert.Contains("Banner ad shown at Bottom", failed);
 		Assert.Equal("200", TextOf("Coins"));
-		Do("tap LevelFailed replay", "wait 1");
+		Assert.Contains("Banner ad hidden", Do("tap LevelFailed replay", "wait 1"));
 		Assert.Equal("2", TextOf("LevelNumber"));
 		Do("tap GameManager Play");
 		Game.Timer = 0.00005f;

@@ -91,10 +91,10 @@ namespace GoogleMobileAds.Common
 		}
 	}
 
-	// A rewarded video: one is there once asked for, and watching it to the end reports the reward.
+	// A rewarded video: one is there once asked for, and watching it to the end reports the reward and closes it.
 	internal class RewardedVideoClient
 	{
-		public event EventHandler<EventArgs> OnAdLoaded, OnAdRewarded;
+		public event EventHandler<EventArgs> OnAdLoaded, OnAdRewarded, OnAdClosed;
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 		bool loaded;
 
@@ -115,6 +115,7 @@ namespace GoogleMobileAds.Common
 			loaded = false;
 			Debug.Log("Rewarded video shown");
 			OnAdRewarded?.Invoke(this, EventArgs.Empty);
+			OnAdClosed?.Invoke(this, EventArgs.Empty);
 		}
 	}
 
