@@ -96,9 +96,13 @@ public class Calculator : MonoBehaviour
 
     void Update()
     {
-        // Multiplying by timeScale freezes the clock while paused, because pauseBtn sets timeScale
-        // to 0. deltaTime is already 0 then, so the multiply only matters for other scales.
-        timee -= Time.deltaTime * Time.timeScale;
+        // The level clock runs from Play on, like the play timer. Multiplying by timeScale freezes
+        // it while paused, because pauseBtn sets timeScale to 0. deltaTime is already 0 then, so the
+        // multiply only matters for other scales.
+        if (TImeBool == true)
+        {
+            timee -= Time.deltaTime * Time.timeScale;
+        }
         // The counters are re-read from PlayerPrefs every frame, so purchases and rewards show up
         // without any explicit refresh.
         CoinShow.text = PlayerPrefs.GetInt("Coins").ToString();
@@ -167,27 +171,28 @@ public class Calculator : MonoBehaviour
         if (noOfCustomer == GetComponent<LevelManager>().Cust_Range)
         {
             // Stars come from the level time left: 250 s or more (50 s used) gives 3, 210 s or
-            // more gives 2, otherwise 1. The key is per level, with SelectedLevel + 1, so level
-            // index 0 writes Market1Level1Star.
+            // more gives 2, otherwise 1; a slower replay keeps the earlier best. The key is per
+            // market and level, with SelectedLevel + 1, so level index 0 of market 1 writes
+            // Market1Level1Star.
             if (timee >= 250)
             {
                 Debug.Log("three start");
-                int a = PlayerPrefs.GetInt("Market1Level1Star");
-                PlayerPrefs.SetInt("Market1Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1)+"Star", 3 );
+                int a = PlayerPrefs.GetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star");
+                PlayerPrefs.SetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star", 3);
                 PlayerPrefs.Save();
             }
             else if (timee >= 210)
             {
                 Debug.Log("two star");
-                int a = PlayerPrefs.GetInt("Market1Level1Star");
-                PlayerPrefs.SetInt("Market1Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star", 2);
+                int a = PlayerPrefs.GetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star");
+                PlayerPrefs.SetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star", Math.Max(a, 2));
                 PlayerPrefs.Save();
             }
             else
             {
-                int a = PlayerPrefs.GetInt("Market1Level1Star");
+                int a = PlayerPrefs.GetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star");
                 Debug.Log("one start");
-                PlayerPrefs.SetInt("Market1Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star", 1);
+                PlayerPrefs.SetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star", Math.Max(a, 1));
                 PlayerPrefs.Save();
             }
             // The play timer stops here and its total is stored under PlayerTime for the next
@@ -214,14 +219,14 @@ public class Calculator : MonoBehaviour
     public void numButton(int no)
     {
         GameObject.Find("SoundManager").GetComponent<SoundManager>().CalculatorBtnClip();
-        if (num2.text == "wrongnumber")
+        if (num2.text == "wrongnumber" || num2.text.StartsWith("Bal:"))
         {
             num2.text = "";
         }
         num2.text += no.ToString();
 
-        // The whole typed string is re-parsed after each digit. The "wrongnumber" sentinel is
-        // cleared first so the parse does not throw.
+        // The whole typed string is re-parsed after each digit. The "wrongnumber" sentinel and the
+        // "Bal:" label are cleared first so the parse does not throw.
         rs = float.Parse(num2.text);
     }
 
@@ -450,6 +455,7 @@ public class Calculator : MonoBehaviour
     }
     public void slip()
     {
+        timechck = false;
         cashContainer.SetActive(false);
         sip.GetComponent<Animation>().Play();
         StartCoroutine(animationdelay());
@@ -607,13 +613,15 @@ public class Calculator : MonoBehaviour
     public void onRobortClick()
     {
         GameObject.Find("SoundManager").GetComponent<SoundManager>().ButtonSoundClip();
-        // The robot is charged up front. The bag is charged at the end of RobotWork.
-        if (PlayerPrefs.GetInt("Robots") > 0)
+        // The robot is charged up front. The bag is charged at the end of RobotWork. The customer's
+        // bar is hidden once the customer is served, so a customer is served once.
+        if (PlayerPrefs.GetInt("Robots") > 0 && TimerBar2.gameObject.activeInHierarchy)
         {
             int a = PlayerPrefs.GetInt("Robots") - 1;
             PlayerPrefs.SetInt("Robots", a);
             PlayerPrefs.Save();
             StartCoroutine(RobotWork());
+            timechck = false;
             TimerBar2.gameObject.SetActive(false);
             cashContainer.SetActive(false);
 
@@ -764,15 +772,18 @@ public class Calculator : MonoBehaviour
         }
     }
     /// <summary>
-    /// Refills the bar and spends a candy. Nothing here checks that the candy count is above 0.
+    /// Refills the bar and spends a candy, when there is one.
     /// </summary>
     public void CandyFull()
     {
         GameObject.Find("SoundManager").GetComponent<SoundManager>().CandyFillClip();
-        Timer = 1;
-        int a = PlayerPrefs.GetInt("Candy")-1;
-        PlayerPrefs.SetInt("Candy",a);
-        PlayerPrefs.Save();
+        if (PlayerPrefs.GetInt("Candy") > 0)
+        {
+            Timer = 1;
+            int a = PlayerPrefs.GetInt("Candy")-1;
+            PlayerPrefs.SetInt("Candy",a);
+            PlayerPrefs.Save();
+        }
     }
 
     public void tutoralPanelClick()

@@ -72,7 +72,9 @@ public class curencyDrag : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 
                         
 
-                float temp = checking;
+                // The balance is read when the note lands, so notes dragged at the same time each
+                // take their value off what the notes before them left.
+                float temp = GameObject.Find("GameManager").GetComponent<Calculator>().Bal_check;
 
                 float temp2 = temp - myValue;
 

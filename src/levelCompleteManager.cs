@@ -2,7 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Shows the result of a finished level, awards coins and unlocks the next level in market 1.
+/// Shows the result of a finished level, awards coins and unlocks the next level of the played
+/// market.
 /// </summary>
 public class levelCompleteManager : MonoBehaviour
 {
@@ -30,8 +31,8 @@ public class levelCompleteManager : MonoBehaviour
 
 
 
-        // Stars are read only from market 1, whichever market was played.
-        ab = PlayerPrefs.GetInt("Market1Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star");
+        // Stars are read from the played market.
+        ab = PlayerPrefs.GetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star");
 
 
         Debug.Log(ab);
@@ -105,9 +106,9 @@ public class levelCompleteManager : MonoBehaviour
 
         int a = PlayerPrefs.GetInt("Market1SelectedLevel" + 1 + "Star");
         Debug.Log(a);
-        // Unlocks the next level by writing 0; SelectedLevel 2 (level 3) unlocks "Market1Level4".
-        // After level 10 this writes a Level11 key.
-        PlayerPrefs.SetInt("Market1Level" + (PlayerPrefs.GetInt("SelectedLevel") + 2), 0);
+        // Unlocks the next level of the played market by writing 0; SelectedLevel 2 (level 3) of
+        // market 1 unlocks "Market1Level4". After level 10 this writes a Level11 key.
+        PlayerPrefs.SetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 2), 0);
         PlayerPrefs.Save();
         GameObject.Find("AdsInAppManager").GetComponent<AdsInappManager>().showInterstitialAd();
 

@@ -53,19 +53,19 @@ public class levelslectManager : MonoBehaviour
         GameObject.Find("AdsInAppManager").GetComponent<AdsInappManager>().showInterstitialAd();
     }
     /// <summary>
-    /// A Market1LevelN value of 1 shows the lock on index N-1, and 0 hides it. Any other value
-    /// leaves the icon as it is. A missing key reads as 0, so a level with no saved flag shows as
-    /// unlocked.
+    /// A Market{MarketSelected}LevelN value of 1 shows the lock on index N-1, and 0 hides it. Any
+    /// other value leaves the icon as it is. A missing key reads as 0, so a level with no saved flag
+    /// shows as unlocked.
     /// </summary>
     void Lockiconcheck()
     {
         for(int i=0;i<Locked.Length;i++)
         {
-            if (PlayerPrefs.GetInt("Market1Level" + (i+1)) == 0)
+            if (PlayerPrefs.GetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (i+1)) == 0)
             {
                 Locked[i].SetActive(false);
             }
-            if(PlayerPrefs.GetInt("Market1Level" + (i+1)) == 1)
+            if(PlayerPrefs.GetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (i+1)) == 1)
             {
                 Locked[i].SetActive(true);
             }

@@ -12,6 +12,8 @@ public class LevelTests : Play
 		Assert.Equal("4", TextOf("LevelNumber"));
 		Assert.Equal("3", TextOf("CustomerNumber"));
 		Assert.Equal(0.0001f, Get<LevelManager>("GameManager").BarTime);
+		Do("tap GameManager shopBtn", "wait 1", "tap GameManager closeStoreBtn");
+		Assert.Equal(300f, Game.timee);
 		Do("tap GameManager Play");
 		Assert.False(Shown("StartPanel"));
 		Assert.True(Game.TImeBool);
@@ -89,6 +91,9 @@ public class LevelTests : Play
 		Assert.True(Shown("CashContainer"));
 		Do("tap GameManager clickcurency 1");
 		Assert.True(Shown("Note20Container(Clone)"));
+		foreach (string note in Engine.Objects.Where(o => o.GetComponent<curencyDrag>() != null && o.activeInHierarchy).Select(o => o.name).Distinct().ToArray())
+			Do("drag " + note + " NotePosition");
+		Game.Timer = 0.01f;
 		string paid = PayAll();
 		Assert.Contains("Slip plays its animation", paid);
 		Assert.Equal(9, PlayerPrefs.GetInt("Bags"));
@@ -112,6 +117,8 @@ public class LevelTests : Play
 		PayAll();
 		Assert.Equal(cash, Game.Bal_check);
 		Assert.Equal(10, PlayerPrefs.GetInt("Bags"));
+		TypeTotalAndSub();
+		Assert.Equal("Bal:0", TextOf("Display"));
 	}
 
 	[Fact]
@@ -147,6 +154,11 @@ public class LevelTests : Play
 		Do("tap GameManager CandyFull");
 		Assert.Equal(4, PlayerPrefs.GetInt("Candy"));
 		Assert.Equal(Color.white, Get<Image>("TimerBar").color);
+		PlayerPrefs.SetInt("Candy", 0);
+		Game.Timer = 0.5f;
+		Do("tap GameManager CandyFull");
+		Assert.Equal(0, PlayerPrefs.GetInt("Candy"));
+		Assert.True(Game.Timer < 0.5f);
 		Game.Timer = 0.00005f;
 		Do("wait 0.02");
 		Assert.True(Shown("LevelFailed"));
@@ -157,7 +169,8 @@ public class LevelTests : Play
 	{
 		ToLevel();
 		Do("tap GameManager Play");
-		Assert.Contains("Robot plays animation RobertIn", Do("tap GameManager onRobortClick"));
+		Game.Timer = 0.01f;
+		Assert.Contains("Robot plays animation RobertIn", Do("tap GameManager onRobortClick", "tap GameManager onRobortClick"));
 		Assert.Equal(4, PlayerPrefs.GetInt("Robots"));
 		Do("wait 6.1");
 		Assert.Equal(9, PlayerPrefs.GetInt("Bags"));

@@ -58,12 +58,15 @@ public abstract class Play : IDisposable
 		get { return Get<Calculator>("GameManager"); }
 	}
 
-	// From the main menu to level (index) of market 1, with bags for its customers.
-	protected void ToLevel(int level = 0)
+	// From the main menu to level (index) of the market, with bags for its customers.
+	protected void ToLevel(int level = 0, int market = 1)
 	{
 		PlayerPrefs.SetInt("Bags", 10);
-		PlayerPrefs.SetInt("Market1Level" + (level + 1), 0);
-		Do("tap MainMenu playBtn", "wait 1", "tap MarketSelect selectMarketBtnPressed", "tap LevelPanel lvlSlectedBtn " + level, "wait 1");
+		PlayerPrefs.SetInt("Market" + market + "Level" + (level + 1), 0);
+		Do("tap MainMenu playBtn", "wait 1");
+		for (int next = 1; next < market; next++)
+			Do("tap MarketSelect NextBtnPlus");
+		Do("tap MarketSelect selectMarketBtnPressed", "tap LevelPanel lvlSlectedBtn " + level, "wait 1");
 	}
 
 	protected void TypeNumber(float number)
@@ -110,9 +113,9 @@ public abstract class Play : IDisposable
 	}
 
 	// Starts the level and ends it as its last customer leaves, with this much level time left.
-	protected void EndLevel(int level, float timeLeft = 300f)
+	protected void EndLevel(int level, float timeLeft = 300f, int market = 1)
 	{
-		ToLevel(level);
+		ToLevel(level, market);
 		Do("tap GameManager Play");
 		Game.noOfCustomer = PlayerPrefs.GetInt("Level" + (level + 1) + "Customer");
 		Game.timee = timeLeft;

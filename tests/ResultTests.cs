@@ -22,6 +22,18 @@ public class ResultTests : Play
 	}
 
 	[Fact]
+	public void LevelCompleteInAnotherMarketShowsAndUnlocksThatMarketsLevels()
+	{
+		EndLevel(0, 300f, 2);
+		Assert.True(Shown("Star3"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Market2Level2"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Market1Level2"));
+		Do("tap LevelComplete mainmenu", "wait 1", "tap MainMenu playBtn", "wait 1", "tap MarketSelect NextBtnPlus", "tap MarketSelect selectMarketBtnPressed");
+		Assert.False(Shown("Level2Lock"));
+		Assert.True(Shown("Level1Star3"));
+	}
+
+	[Fact]
 	public void LevelCompleteReplaysTheLevelOrGoesToTheMenu()
 	{
 		EndLevel(1);

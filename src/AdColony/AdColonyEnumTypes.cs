@@ -78,7 +78,7 @@ namespace AdColony
         None = 0,
         Badge = 1,
         Sound = 2,
-        Alert = 3
+        Alert = 4
     }
 
 }
