@@ -8,7 +8,7 @@ using UnityEngine.SceneManagement;
 /// <summary>
 /// Drives one shop level: spawns a customer and an item, checks the typed price, totals it, shows
 /// change, and records stars when all customers are served. The remaining-customer count and the
-/// star rating are kept separately, in abc and mainfunction.
+/// star rating are kept separately, in customerCountdown and mainfunction.
 /// </summary>
 public class Calculator : MonoBehaviour
 {
@@ -51,7 +51,7 @@ public class Calculator : MonoBehaviour
     public int samerupeechck;
 
     public bool samee,timechck,z;
-    GameObject temppp, Cr;
+    GameObject itemCopy, containerNote;
 
     [HideInInspector]
     public float Timer = 1f;
@@ -73,7 +73,7 @@ public class Calculator : MonoBehaviour
     public Text tutorail_txt1,tutorail_txt2,tutorail_txt3,tutorail_txt4,tutorail_txt5,tutorail_txt6;
 
  
-    private int Cust_Range;
+    private int customersLeft;
     public GameObject StorePanel;
 
 
@@ -211,7 +211,7 @@ public class Calculator : MonoBehaviour
             randomCharacter();
             TimerBar2.gameObject.SetActive(true);
             bag_animation.GetComponent<Animation>().Play("bag1");
-            abc();
+            customerCountdown();
         }
             
     }
@@ -279,11 +279,11 @@ public class Calculator : MonoBehaviour
             Fashion_items[oldnum].SetActive(true);
             // This spawns a copy of the chosen prefab under pos3. The copy's DragingScript.im1
             // becomes the price to enter.
-            temppp = GameObject.Instantiate(Fashion_items[oldnum], pos3.transform.position, Quaternion.identity);
-            temppp.transform.parent = pos3.transform;
-            temppp.GetComponent<Animation>().Play();
+            itemCopy = GameObject.Instantiate(Fashion_items[oldnum], pos3.transform.position, Quaternion.identity);
+            itemCopy.transform.parent = pos3.transform;
+            itemCopy.GetComponent<Animation>().Play();
 
-            itemRs = temppp.GetComponent<DragingScript>().im1;
+            itemRs = itemCopy.GetComponent<DragingScript>().im1;
 
             
         }
@@ -386,8 +386,8 @@ public class Calculator : MonoBehaviour
            
             mainfunction();
 
-            // Tutorial flow: 0→1 in Play, 1→2 in Add, 2→3 in xyz, 3→4 in sub, 4→5 in mainfunction.
-            // Each step fires only when its predecessor state is stored.
+            // Tutorial flow: 0→1 in Play, 1→2 in Add, 2→3 in customerCash, 3→4 in sub, 4→5 in
+            // mainfunction. Each step fires only when its predecessor state is stored.
             if (PlayerPrefs.GetInt("Tutorial") == 0)
             {
                 Debug.Log("Tutorail");
@@ -479,7 +479,7 @@ public class Calculator : MonoBehaviour
         public void chan_rupee()
         {
 
-        StartCoroutine(xyz());
+        StartCoroutine(customerCash());
 
         }
 
@@ -488,7 +488,7 @@ public class Calculator : MonoBehaviour
     /// retries every 0.5 s. Bal_check is only set to 0 here, so if nothing else raises it, this
     /// loops.
     /// </summary>
-    IEnumerator xyz()
+    IEnumerator customerCash()
     {
 
         samee = true;
@@ -520,9 +520,9 @@ public class Calculator : MonoBehaviour
             else if(Bal_check < totl )
             {
 
-                GameObject owo = Instantiate(currency[UnityEngine.Random.Range(0, currency.Length)], curncy_pos.transform.position, Quaternion.identity);
-                owo.transform.parent = curncy_pos.transform;
-                StartCoroutine(xyz());
+                GameObject note = Instantiate(currency[UnityEngine.Random.Range(0, currency.Length)], curncy_pos.transform.position, Quaternion.identity);
+                note.transform.parent = curncy_pos.transform;
+                StartCoroutine(customerCash());
 
             }
       
@@ -545,39 +545,40 @@ public class Calculator : MonoBehaviour
         if (g == false)
         {
 
-            GameObject owo = Instantiate(currency[UnityEngine.Random.Range(0, currency.Length)], curncy_pos.transform.position, Quaternion.identity);
-            owo.transform.parent = curncy_pos.transform;
+            GameObject firstNote = Instantiate(currency[UnityEngine.Random.Range(0, currency.Length)], curncy_pos.transform.position, Quaternion.identity);
+            firstNote.transform.parent = curncy_pos.transform;
 
-            GameObject owo1 = Instantiate(currency[UnityEngine.Random.Range(0, currency.Length)], curncy_pos.transform.position, Quaternion.identity);
-            owo1.transform.parent = curncy_pos.transform;
+            GameObject secondNote = Instantiate(currency[UnityEngine.Random.Range(0, currency.Length)], curncy_pos.transform.position, Quaternion.identity);
+            secondNote.transform.parent = curncy_pos.transform;
 
-            GameObject owo2 = Instantiate(currency[UnityEngine.Random.Range(0, currency.Length)], curncy_pos.transform.position, Quaternion.identity);
-            owo2.transform.parent = curncy_pos.transform;
+            GameObject thirdNote = Instantiate(currency[UnityEngine.Random.Range(0, currency.Length)], curncy_pos.transform.position, Quaternion.identity);
+            thirdNote.transform.parent = curncy_pos.transform;
             g = true;
         }
 
     }
 
     /// <summary>
-    /// Only one container note exists at a time: the previous one, Cr, is destroyed before a new
-    /// one is placed at slot a. Placement also requires samee, which xyz sets.
+    /// Only one container note exists at a time: the previous one, containerNote, is destroyed
+    /// before a new one is placed at the given slot. Placement also requires samee, which
+    /// customerCash sets.
     /// </summary>
-    public void clickcurency( int a)
+    public void clickcurency( int slot)
     {
 
 
 
         if (r == true)
         {
-            Destroy(Cr);
+            Destroy(containerNote);
         }
         if(samee ==true)
         {
 
-        GameObject owo = Instantiate(curncy_container[a], curncy_container_pos[a].transform.position, Quaternion.identity);
-        owo.transform.parent = curncy_container_pos[a].transform;
+        GameObject note = Instantiate(curncy_container[slot], curncy_container_pos[slot].transform.position, Quaternion.identity);
+        note.transform.parent = curncy_container_pos[slot].transform;
 
-        Cr = owo;
+        containerNote = note;
         }
         r = true;
     }
@@ -591,7 +592,7 @@ public class Calculator : MonoBehaviour
         Robot_animation.GetComponent<Animation>().Play("RobertIn");
         // This destroys the spawned item copy. Calling this twice for one customer would hit an
         // already destroyed object.
-        Destroy(temppp.gameObject);
+        Destroy(itemCopy.gameObject);
         yield return new WaitForSeconds(1.5f);
 
         bag_animation.GetComponent<Animation>().Play("bag2");
@@ -679,17 +680,17 @@ public class Calculator : MonoBehaviour
     /// On the first call this only loads the customer count for the level. Each later call
     /// decrements the shown count. mainfunction calls it once per spawned customer.
     /// </summary>
-    public void abc()
+    public void customerCountdown()
     {
         if (z == false)
         {
-            Cust_Range = PlayerPrefs.GetInt("Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Customer");
+            customersLeft = PlayerPrefs.GetInt("Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Customer");
             z = true;
         }
         else
         {
-            Cust_Range--;
-            customrNumtxt.text = Cust_Range.ToString();
+            customersLeft--;
+            customrNumtxt.text = customersLeft.ToString();
         }
                 
     }
