@@ -40,11 +40,11 @@ public class collidescript : MonoBehaviour {
 
             GameObject.Find("SoundManager").GetComponent<SoundManager>().DragItemClip();
 
-            GameObject a = Instantiate(GameObject.Find("GameManager").GetComponent<Calculator>().stars, GameObject.Find("GameManager").GetComponent<Calculator>().starPostion.transform.position, Quaternion.identity);
+            GameObject star = Instantiate(GameObject.Find("GameManager").GetComponent<Calculator>().stars, GameObject.Find("GameManager").GetComponent<Calculator>().starPostion.transform.position, Quaternion.identity);
 
-            a.transform.parent = GameObject.Find("GameManager").GetComponent<Calculator>().starPostion.transform;
+            star.transform.parent = GameObject.Find("GameManager").GetComponent<Calculator>().starPostion.transform;
 
-            Destroy(a, 1);
+            Destroy(star, 1);
 
 
 

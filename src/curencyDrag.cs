@@ -17,7 +17,7 @@ public class curencyDrag : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 
     public float checking;
 
-    private bool p=true;
+    private bool firstDrag=true;
 
     // Use this for initialization
     void Start()
@@ -40,12 +40,12 @@ public class curencyDrag : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 
         // currency start dragging
 
-        if (p)
+        if (firstDrag)
         {
 
                 checking = GameObject.Find("GameManager").GetComponent<Calculator>().Bal_check;
             
-            p = false;
+            firstDrag = false;
         }
 
     }
@@ -74,21 +74,19 @@ public class curencyDrag : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 
                 // The balance is read when the note lands, so notes dragged at the same time each
                 // take their value off what the notes before them left.
-                float temp = GameObject.Find("GameManager").GetComponent<Calculator>().Bal_check;
+                float balance = GameObject.Find("GameManager").GetComponent<Calculator>().Bal_check - myValue;
 
-                float temp2 = temp - myValue;
+        checking = balance;
 
-        checking = temp2;
-
-        GameObject.Find("GameManager").GetComponent<Calculator>().Bal_check = temp2;
+        GameObject.Find("GameManager").GetComponent<Calculator>().Bal_check = balance;
 
 
-                Debug.Log("vaaaa" + temp2);
+                Debug.Log("vaaaa" + balance);
 
 
                 // Exact float equality; the payment ends only when the subtracted values land
                 // exactly on 0.
-                if (temp2 == 0)
+                if (balance == 0)
                 {
                         GameObject.Find("GameManager").GetComponent<Calculator>().sip.GetComponent<Animation>().Play();
 
@@ -100,9 +98,7 @@ public class curencyDrag : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 
                     // One bag is taken off the stored count for each paid customer, with no lower
                     // bound.
-                    int a=PlayerPrefs.GetInt("Bags")-1;
-
-                    PlayerPrefs.SetInt("Bags",a);
+                    PlayerPrefs.SetInt("Bags", PlayerPrefs.GetInt("Bags") - 1);
 
                     PlayerPrefs.Save();
 
