@@ -177,22 +177,21 @@ public class Calculator : MonoBehaviour
             if (timee >= 250)
             {
                 Debug.Log("three start");
-                int a = PlayerPrefs.GetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star");
                 PlayerPrefs.SetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star", 3);
                 PlayerPrefs.Save();
             }
             else if (timee >= 210)
             {
                 Debug.Log("two star");
-                int a = PlayerPrefs.GetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star");
-                PlayerPrefs.SetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star", Math.Max(a, 2));
+                int earlierStars = PlayerPrefs.GetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star");
+                PlayerPrefs.SetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star", Math.Max(earlierStars, 2));
                 PlayerPrefs.Save();
             }
             else
             {
-                int a = PlayerPrefs.GetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star");
+                int earlierStars = PlayerPrefs.GetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star");
                 Debug.Log("one start");
-                PlayerPrefs.SetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star", Math.Max(a, 1));
+                PlayerPrefs.SetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 1) + "Star", Math.Max(earlierStars, 1));
                 PlayerPrefs.Save();
             }
             // The play timer stops here and its total is stored under PlayerTime for the next
@@ -328,10 +327,8 @@ public class Calculator : MonoBehaviour
         // Bags, robots and candy each cost 5 coins. Nothing changes if coins are short.
         if (PlayerPrefs.GetInt("Coins") >= 5)
         {
-            int a = PlayerPrefs.GetInt("Coins") - 5;
-            PlayerPrefs.SetInt("Coins", a);
-            int aa = PlayerPrefs.GetInt("Bags") + 1;
-            PlayerPrefs.SetInt("Bags", aa);
+            PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") - 5);
+            PlayerPrefs.SetInt("Bags", PlayerPrefs.GetInt("Bags") + 1);
             PlayerPrefs.Save();
         }
         else
@@ -346,10 +343,8 @@ public class Calculator : MonoBehaviour
         GameObject.Find("SoundManager").GetComponent<SoundManager>().ButtonSoundClip();
         if (PlayerPrefs.GetInt("Coins") >= 5)
         {
-            int a = PlayerPrefs.GetInt("Coins") - 5;
-            PlayerPrefs.SetInt("Coins", a);
-            int b = PlayerPrefs.GetInt("Robots") + 1;
-            PlayerPrefs.SetInt("Robots", b);
+            PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") - 5);
+            PlayerPrefs.SetInt("Robots", PlayerPrefs.GetInt("Robots") + 1);
             PlayerPrefs.Save();
         }
         else
@@ -362,10 +357,8 @@ public class Calculator : MonoBehaviour
         GameObject.Find("SoundManager").GetComponent<SoundManager>().ButtonSoundClip();
         if (PlayerPrefs.GetInt("Coins") >= 5)
         {
-            int a = PlayerPrefs.GetInt("Coins") - 5;
-            PlayerPrefs.SetInt("Coins", a);
-            int b = PlayerPrefs.GetInt("Candy") + 1;
-            PlayerPrefs.SetInt("Candy", b);
+            PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") - 5);
+            PlayerPrefs.SetInt("Candy", PlayerPrefs.GetInt("Candy") + 1);
             PlayerPrefs.Save();
         }
         else
@@ -605,8 +598,7 @@ public class Calculator : MonoBehaviour
         yield return new WaitForSeconds(1);
         Destroy(temp1.gameObject);
         yield return new WaitForSeconds(0.5f);
-        int tem = PlayerPrefs.GetInt("Bags") - 1;
-        PlayerPrefs.SetInt("Bags", tem);
+        PlayerPrefs.SetInt("Bags", PlayerPrefs.GetInt("Bags") - 1);
         PlayerPrefs.Save();
         mainfunction();
     }
@@ -618,8 +610,7 @@ public class Calculator : MonoBehaviour
         // bar is hidden once the customer is served, so a customer is served once.
         if (PlayerPrefs.GetInt("Robots") > 0 && TimerBar2.gameObject.activeInHierarchy)
         {
-            int a = PlayerPrefs.GetInt("Robots") - 1;
-            PlayerPrefs.SetInt("Robots", a);
+            PlayerPrefs.SetInt("Robots", PlayerPrefs.GetInt("Robots") - 1);
             PlayerPrefs.Save();
             StartCoroutine(RobotWork());
             timechck = false;
@@ -781,8 +772,7 @@ public class Calculator : MonoBehaviour
         if (PlayerPrefs.GetInt("Candy") > 0)
         {
             Timer = 1;
-            int a = PlayerPrefs.GetInt("Candy")-1;
-            PlayerPrefs.SetInt("Candy",a);
+            PlayerPrefs.SetInt("Candy", PlayerPrefs.GetInt("Candy") - 1);
             PlayerPrefs.Save();
         }
     }
@@ -829,9 +819,7 @@ public class Calculator : MonoBehaviour
         GameObject.Find("PopupCanvas").GetComponent<PopUpManager>().popUpMessageText.text = "Congratulations! You've Earned 30 Free Coins";
 
         // A completed rewarded video grants 30 coins.
-        int a = PlayerPrefs.GetInt("Coins") + 30;
-
-        PlayerPrefs.SetInt("Coins", a);
+        PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") + 30);
         PlayerPrefs.Save();
     }
 

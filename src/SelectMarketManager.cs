@@ -178,7 +178,7 @@ public class SelectMarketManager : MonoBehaviour {
 
 			addStars = addStars + PlayerPrefs.GetInt ("Market" + (PlayerPrefs.GetInt ("MarketSelected")) + "Level" +(i+1)+ "Star");
 		}
-		StarBar =(float ) addStars / 30f;
+		StarBar = addStars / 30f;
 		RedBarStar.fillAmount = StarBar;
 
 	}
@@ -197,7 +197,7 @@ public class SelectMarketManager : MonoBehaviour {
 				levelAdd++;
 			}
 		}
-		levelBar = (float)levelAdd / 10f;
+		levelBar = levelAdd / 10f;
 		GreenBarLevel.fillAmount = levelBar;
 	
 			}

@@ -93,19 +93,16 @@ public class levelCompleteManager : MonoBehaviour
         earnCoin.text = "35";
 
 
-        int currentCoin = PlayerPrefs.GetInt("Coins");
-        PlayerPrefs.SetInt("Coins", (currentCoin + 35));
+        PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") + 35);
         PlayerPrefs.Save();
 
 
-        int coin = PlayerPrefs.GetInt("Coins");
-        totalCoin.text = (coin).ToString();
+        totalCoin.text = PlayerPrefs.GetInt("Coins").ToString();
 
 
         GameObject.Find("FadeManager").GetComponent<FadeManager>().FadeTransition(GameObject.Find("Canvas").gameObject);
 
-        int a = PlayerPrefs.GetInt("Market1SelectedLevel" + 1 + "Star");
-        Debug.Log(a);
+        Debug.Log(PlayerPrefs.GetInt("Market1SelectedLevel" + 1 + "Star"));
         // Unlocks the next level of the played market by writing 0; SelectedLevel 2 (level 3) of
         // market 1 unlocks "Market1Level4". After level 10 this writes a Level11 key.
         PlayerPrefs.SetInt("Market" + PlayerPrefs.GetInt("MarketSelected") + "Level" + (PlayerPrefs.GetInt("SelectedLevel") + 2), 0);

@@ -76,8 +76,7 @@ public class mainmenuManager : MonoBehaviour
         GameObject.Find("PopupCanvas").GetComponent<PopUpManager>().DisplayPopUp();
         GameObject.Find("PopupCanvas").GetComponent<PopUpManager>().popUpHeadingText.text = "Success";
         GameObject.Find("PopupCanvas").GetComponent<PopUpManager>().popUpMessageText.text = "Congratulations! You've Earned 30 Free Coins";
-        int coins = PlayerPrefs.GetInt("Coins") + 30;
-        PlayerPrefs.SetInt("Coins", coins);
+        PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") + 30);
         PlayerPrefs.Save();
     }
     public void Rateus()
