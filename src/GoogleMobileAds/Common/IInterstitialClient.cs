@@ -6,7 +6,7 @@ namespace GoogleMobileAds.Common
 
     /// <summary>
     /// Interstitial contract: CreateInterstitialAd binds the ad unit ID, then LoadAd requests an
-    /// ad. Load and display outcomes are reported through the events above, not through return
+    /// ad. Load and display outcomes are reported through the events below, not through return
     /// values.
     /// </summary>
     internal interface IInterstitialClient

@@ -6,7 +6,7 @@ namespace GoogleMobileAds.Common
 
     /// <summary>
     /// Native express contract: a view is created for an ad unit, size and position, then filled by
-    /// LoadAd. Results arrive only through the events above.
+    /// LoadAd. Results arrive only through the events below.
     /// </summary>
     internal interface INativeExpressAdClient
     {
