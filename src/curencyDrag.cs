@@ -17,8 +17,6 @@ public class curencyDrag : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
 
     public float checking;
 
-    private bool firstDrag=true;
-
     // Use this for initialization
     void Start()
     {
@@ -37,17 +35,6 @@ public class curencyDrag : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndD
     public void OnDrag(PointerEventData eventData)
     {
         transform.position = eventData.position;
-
-        // currency start dragging
-
-        if (firstDrag)
-        {
-
-                checking = GameObject.Find("GameManager").GetComponent<Calculator>().Bal_check;
-            
-            firstDrag = false;
-        }
-
     }
 
     // called when you release the held object
